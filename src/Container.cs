@@ -1,0 +1,6 @@
+namespace torneTec.EIF
+{
+	public class Container
+	{
+	}
+}
