@@ -50,8 +50,6 @@ namespace torneTec.EIF.Importer.Module
                 ImportXmlContent(null, xDoc);		// load location for this object
             }
 
-            LoadPreloadObjects();
-
             // load preload objects
             return LoadPreloadObjects();
         }
